@@ -15,7 +15,7 @@ namespace MultiLauncher
         /// Relative to the working directory, which LauncherMain sets to the executable's folder,
         /// so the file sits two levels above it.
         /// </summary>
-        private static string configFileName = @"..\..\local_config.txt";
+        private static string configFileName = Path.Combine("..", "..", "local_config.txt");
 
         public ArrayList resolutionList;
         public Dictionary<string, Dictionary<string, string>> userSettings;

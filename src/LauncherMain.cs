@@ -21,11 +21,11 @@ namespace MultiLauncher
 
             // The logo path is relative, so it resolves against the process working directory; the
             // working directory is only set to the executable's folder a few lines below.
-            TopLogo.Image = Image.FromFile(@"TitleData\pc\launcher_logo.bmp");
+            TopLogo.Image = Image.FromFile(Path.Combine("TitleData", "pc", "launcher_logo.bmp"));
 
             string currPath = Application.ExecutablePath;
             // Strips the file name, e.g. "C:\Game\Launcher.exe" becomes "C:\Game".
-            currPath = currPath.Substring(0, currPath.LastIndexOf('\\'));
+            currPath = Path.GetDirectoryName(currPath);
 
             // The config file path and the logo path are both relative, so the rest of startup
             // depends on this directory.
@@ -186,14 +186,13 @@ namespace MultiLauncher
                     allargs = allargs + args[i] + " ";
             }
 
-            // The trimmed result is not assigned, so the argument string keeps its trailing space.
-            allargs.Trim();
+            allargs = allargs.Trim();
 
             string path = Application.ExecutablePath;
-            path = path.Substring(0, path.LastIndexOf('\\'));
+            path = Path.GetDirectoryName(path);
 
             // The game is looked up beside the launcher executable, not in the current directory.
-            kapowProcess.StartInfo.FileName = path + @"\KapowMulti.exe";
+            kapowProcess.StartInfo.FileName = Path.Combine(path, "KapowMulti.exe");
             kapowProcess.StartInfo.WorkingDirectory = path;
             kapowProcess.StartInfo.UseShellExecute = true;
             kapowProcess.StartInfo.Arguments = allargs;
