@@ -7,7 +7,9 @@ using Xunit;
 namespace MultiLauncher.Tests
 {
     // The configuration file is read two folders above the working directory, so every test here
-    // works in a folder of its own; they share one class so that they do not run at once.
+    // works in a folder of its own; the working directory is the whole process's, so no other test
+    // that moves it runs at the same time.
+    [Collection("working directory")]
     public class KapowConfigurationTests : IDisposable
     {
         private readonly string previousDirectory = Directory.GetCurrentDirectory();

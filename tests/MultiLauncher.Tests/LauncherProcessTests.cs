@@ -10,7 +10,8 @@ namespace MultiLauncher.Tests
     // The launcher moves to its own folder and reads the settings two folders above it, so it runs
     // as a player starts it: the built MultiLauncher.exe, from a copy of the output folder, on the
     // display that the test command starts. Both tests share one class so that only one window is
-    // open at a time.
+    // open at a time. Reading the saved file back moves the working directory, hence the collection.
+    [Collection("working directory")]
     public class LauncherProcessTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
