@@ -155,8 +155,10 @@ namespace MultiLauncher
                 writer.Close();
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                // The player is told that the settings were not saved.
+                System.Windows.Forms.MessageBox.Show(e.Message);
             }
         }
 

@@ -19,16 +19,15 @@ namespace MultiLauncher
         {
             InitializeComponent();
 
-            // The logo path is relative, so it resolves against the process working directory; the
-            // working directory is only set to the executable's folder a few lines below.
-            TopLogo.Image = Image.FromFile(Path.Combine("TitleData", "pc", "launcher_logo.bmp"));
+            // The logo is looked up beside the executable, as the working directory is only set to
+            // the executable's folder a few lines below.
+            TopLogo.Image = Image.FromFile(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "TitleData", "pc", "launcher_logo.bmp"));
 
             string currPath = Application.ExecutablePath;
             // Strips the file name, e.g. "C:\Game\Launcher.exe" becomes "C:\Game".
             currPath = Path.GetDirectoryName(currPath);
 
-            // The config file path and the logo path are both relative, so the rest of startup
-            // depends on this directory.
+            // The config file path is relative, so the rest of startup depends on this directory.
             Directory.SetCurrentDirectory(currPath);
 
             this.ClientSize = new System.Drawing.Size(566, 339);
@@ -183,7 +182,8 @@ namespace MultiLauncher
             // Index 0 is the launcher's own path, so only the user's arguments are passed on.
             for (int i = 1; i < args.Length; i++)
             {
-                    allargs = allargs + args[i] + " ";
+                    // Quoted when it holds a space, so the game receives it as one argument.
+                    allargs = allargs + (args[i].Contains(" ") ? "\"" + args[i] + "\"" : args[i]) + " ";
             }
 
             allargs = allargs.Trim();

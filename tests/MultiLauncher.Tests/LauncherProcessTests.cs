@@ -55,11 +55,12 @@ namespace MultiLauncher.Tests
             }
         }
 
-        // Starts the launcher and returns its window once it is shown.
-        private string StartLauncher(string arguments)
+        // Starts the launcher from the given folder, as a shortcut may, and returns its window once
+        // it is shown.
+        private string StartLauncher(string workingDirectory, string arguments)
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "MultiLauncher.exe " + arguments);
-            info.WorkingDirectory = launcherFolder;
+            ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine(launcherFolder, "MultiLauncher.exe") + " " + arguments);
+            info.WorkingDirectory = workingDirectory;
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             launcher = Process.Start(info);
@@ -113,7 +114,7 @@ namespace MultiLauncher.Tests
         {
             File.WriteAllText(configFile, "# saved by hand\n[pc]\nfullscreen=false   # windowed\n");
 
-            string window = StartLauncher("");
+            string window = StartLauncher(root, "");
 
             Assert.Equal("566x339", Run("xdotool", "getwindowgeometry " + window).Split('\n')[2].Split(':')[1].Trim());
             Assert.Equal("[pc]\nfullscreen = false\n\n", File.ReadAllText(configFile).Replace("\r\n", "\n"));
@@ -129,7 +130,7 @@ namespace MultiLauncher.Tests
             adapter.DetermineHardware();
             string defaultSize = ((KapowConfiguration.VideoResolution)adapter.resolutionList[adapter.GetDefaultResolutionIndex()]).ToConfigString();
 
-            string window = StartLauncher("-a b");
+            string window = StartLauncher(launcherFolder, "-a b");
             Click(window, 30, 248);                 // windowed mode on
             Click(window, 200, 152);                // reflections, shown as the saved "cube"
             Xdotool("key Down Return");             // one step down the list
