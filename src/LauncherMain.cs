@@ -19,16 +19,15 @@ namespace MultiLauncher
         {
             InitializeComponent();
 
-            // The logo is looked up beside the executable, as the working directory is only set to
-            // the executable's folder a few lines below.
-            TopLogo.Image = Image.FromFile(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "TitleData", "pc", "launcher_logo.bmp"));
-
             string currPath = Application.ExecutablePath;
             // Strips the file name, e.g. "C:\Game\Launcher.exe" becomes "C:\Game".
             currPath = Path.GetDirectoryName(currPath);
 
-            // The config file path is relative, so the rest of startup depends on this directory.
+            // The config file path and the logo path are both relative, so the rest of startup
+            // depends on this directory.
             Directory.SetCurrentDirectory(currPath);
+
+            TopLogo.Image = Image.FromFile(Path.Combine("TitleData", "pc", "launcher_logo.bmp"));
 
             this.ClientSize = new System.Drawing.Size(566, 339);
 
