@@ -67,7 +67,7 @@ namespace MultiLauncher
             resources.ApplyResources(this.reflectionCombo, "reflectionCombo");
             this.reflectionCombo.FormattingEnabled = true;
             this.reflectionCombo.Name = "reflectionCombo";
-            this.reflectionCombo.SelectedIndexChanged += new System.EventHandler(this.ReflecionQualityChanged);
+            this.reflectionCombo.SelectedIndexChanged += new System.EventHandler(this.ReflectionQualityChanged);
             // 
             // reflectionLabel
             // 

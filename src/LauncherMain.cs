@@ -211,7 +211,7 @@ namespace MultiLauncher
             config.userSettings["pc"]["screensize"] = resolution.ToConfigString();
         }
 
-        private void ReflecionQualityChanged(object sender, EventArgs e)
+        private void ReflectionQualityChanged(object sender, EventArgs e)
         {
             config.userSettings["pc"]["renderOption_reflections"] = ((ConfigSelectionOption)reflectionCombo.SelectedItem).GetKapowName();
         }
