@@ -174,9 +174,7 @@ namespace MultiLauncher
             {
                 foreach (string key in dictionary.Keys)
                 {
-                    string line = key + " = " + dictionary[key];
-
-                    writer.WriteLine(line);
+                    writer.WriteLine(key + " = " + dictionary[key]);
                 }
 
 
@@ -283,9 +281,8 @@ namespace MultiLauncher
             {
                 // Anything wider than 4:3 is tagged, e.g. 1280x720 gives 1.78 and gets the tag,
                 // 1024x768 gives 1.33 and does not.
-                string wide = (float)width / (float)height > 1.3333334f ? " [" + Properties.Resources.Wide + "]" : "";
-                string out1 = width + "x" + height + wide;
-                return out1;
+                string wide = (float)width / height > 4f / 3f ? " [" + Properties.Resources.Wide + "]" : "";
+                return width + "x" + height + wide;
             }
 
             public override bool Equals(object obj)
@@ -308,8 +305,7 @@ namespace MultiLauncher
 
             public string ToConfigString()
             {
-                string output = width + "," + height;
-                return output;
+                return width + "," + height;
 
             }
         }
