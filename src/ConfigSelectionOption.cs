@@ -38,11 +38,11 @@ namespace MultiLauncher
 
 
             //If it's a string
-            string rhs2 = obj as string;
-            if (rhs2 == null)
+            string rhsName = obj as string;
+            if (rhsName == null)
                 return false;
 
-            return kapowName == rhs2;
+            return kapowName == rhsName;
         }
 
         public override int GetHashCode()
